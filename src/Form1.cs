@@ -234,7 +234,7 @@ namespace FO2CustomMusicMod
 		void startpackprocess()
 			{
 
-			ProcessStartInfo info = new ProcessStartInfo(@"temp//pack.exe", @"a data fo2cmm.bfs");
+			ProcessStartInfo info = new ProcessStartInfo(Path.GetFullPath(@"temp//pack.exe"), @"a data fo2cmm.bfs");
 			info.WindowStyle = ProcessWindowStyle.Normal;
 			info.WorkingDirectory = @"temp//";
 			info.UseShellExecute = false;
