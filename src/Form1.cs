@@ -82,10 +82,10 @@ namespace FO2CustomMusicMod
 				foreach (FileInfo file in TargetFile)
 					{
 					string source = file.FullName;
-					// Files with the same name from different subfolders land on one target path;
-					// the later copy overwrites the earlier while both stay in Targets.
-					File.Copy(source, Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\" + file.Name, filecopyoverwrite);
-					Targets.Add(new FileInfo(Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\" + file.Name));
+					Targets.Add(file);
+					// Each song is copied straight to its numbered name, so files with the same name
+					// from different subfolders stay apart.
+					File.Copy(source, Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\1000" + Targets.Count + ".ogg", filecopyoverwrite);
 					}
 
 				DirectoryInfo Playlistfolder = new DirectoryInfo(Gamedir + UnpackedGameDir + UnpackedSubfolder);
@@ -101,8 +101,8 @@ namespace FO2CustomMusicMod
 				Directory.CreateDirectory("temp//data//music//");
 				foreach (FileInfo file in TargetFile)
 					{
-					File.Copy(file.FullName, "temp//data//songs1//" + file.Name, filecopyoverwrite);
-					Targets.Add(new FileInfo("temp//data//songs1//" + file.Name));
+					Targets.Add(file);
+					File.Copy(file.FullName, "temp//data//songs1//1000" + Targets.Count + ".ogg", filecopyoverwrite);
 					}
 								generateplaylistpacked(Targets, "playlist_ingame.bed");
 				}
@@ -138,7 +138,7 @@ namespace FO2CustomMusicMod
 			{
 			int songcounter = 1;
 			int nextcounter = 1;
-			// Songs are renamed to 1000N.ogg, so the playlist entry and the file on disk must use
+			// Songs are copied as 1000N.ogg, so the playlist entry and the file on disk must use
 			// the same counter: the third song becomes 10003.ogg, listed as
 			// "data/songs1/10003.ogg".
 			StreamWriter Playlistfile = new StreamWriter(Gamedir + UnpackedGameDir + @"music\" + PlaylistName);
@@ -147,11 +147,6 @@ namespace FO2CustomMusicMod
 			foreach (FileInfo cfile in Targets)
 				{
 				Playlistfile.WriteLine("	[" + songcounter++ + "] = {");
-				// A song from an earlier run may already hold this name; File.Move throws if the
-				// target exists, so it is deleted first.
-				if (File.Exists(Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\1000" + (nextcounter) + ".ogg"))
-					File.Delete(Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\1000" + (nextcounter) + ".ogg");
-				File.Move(cfile.FullName, Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\1000" + (nextcounter) + ".ogg");
 				Playlistfile.WriteLine("		File		= \"data/" + UnpackedSubfolder + "/1000" + nextcounter + ".ogg\",");
 				Playlistfile.WriteLine("		Artist	= \"Custom Music\",");
 				Playlistfile.WriteLine("		Song		= \"" + cfile.Name + "\",");
@@ -173,11 +168,8 @@ namespace FO2CustomMusicMod
 			foreach (FileInfo cfile in Targets)
 				{
 				Playlistfile.WriteLine("	[" + songcounter++ + "] = {");
-				if (File.Exists(@"temp\data\songs1\1000" + (nextcounter) + ".ogg"))
-					File.Delete(@"temp\data\songs1\1000" + (nextcounter) + ".ogg");
-				File.Move(cfile.FullName, @"temp\data\songs1\1000" + (nextcounter) + ".ogg");
 				// The packed path uses UnpackedSubfolder too, so it must stay "songs1" to match
-				// the temp folder the files are moved into.
+				// the temp folder the files are copied into.
 				Playlistfile.WriteLine("		File		= \"data/" + UnpackedSubfolder + "/1000" + nextcounter + ".ogg\",");
 				Playlistfile.WriteLine("		Artist	= \"Custom Music\",");
 				Playlistfile.WriteLine("		Song		= \"" + cfile.Name + "\",");

@@ -54,6 +54,16 @@ namespace FO2CustomMusicMod.Tests
             return form;
         }
 
+        void CopyUnpacked()
+        {
+            Directory.CreateDirectory(Path.Combine(game, "data", "music"));
+            using (var form = Scanned())
+            {
+                Field<RadioButton>(form, "RB_Unpacked").Checked = true;
+                Field<Button>(form, "button_CopyFilesToGame").PerformClick();
+            }
+        }
+
         static string[] Playlist(params string[] songs)
         {
             var lines = new[] { "Loop\t= {", "\tCount = " + songs.Length + "," }.ToList();
@@ -91,15 +101,10 @@ namespace FO2CustomMusicMod.Tests
         [Fact]
         public void CopyUnpacked_NumbersSongsAndWritesPlaylist()
         {
-            Directory.CreateDirectory(Path.Combine(game, "data", "music"));
             string first = Song("one.ogg", "first");
             string second = Song(@"sub/two.ogg", "second");
 
-            using (var form = Scanned())
-            {
-                Field<RadioButton>(form, "RB_Unpacked").Checked = true;
-                Field<Button>(form, "button_CopyFilesToGame").PerformClick();
-            }
+            CopyUnpacked();
 
             string songs = Path.Combine(game, "data", "songs1");
             Assert.Equal("first", File.ReadAllText(Path.Combine(songs, "10001.ogg")));
@@ -107,6 +112,21 @@ namespace FO2CustomMusicMod.Tests
             Assert.Equal(Playlist("one.ogg", "two.ogg"),
                 File.ReadAllLines(Path.Combine(game, "data", "music", "playlist_ingame.bed")));
             Assert.True(File.Exists(first) && File.Exists(second));
+        }
+
+        [Fact]
+        public void CopyUnpacked_SameNameInTwoSubfolders_KeepsBothSongs()
+        {
+            Song(@"rock/a.ogg", "rock");
+            Song(@"pop/a.ogg", "pop");
+
+            CopyUnpacked();
+
+            string songs = Path.Combine(game, "data", "songs1");
+            Assert.Equal(new[] { "pop", "rock" },
+                new[] { "10001.ogg", "10002.ogg" }.Select(n => File.ReadAllText(Path.Combine(songs, n))).OrderBy(c => c));
+            Assert.Equal(Playlist("a.ogg", "a.ogg"),
+                File.ReadAllLines(Path.Combine(game, "data", "music", "playlist_ingame.bed")));
         }
     }
 }
