@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -64,6 +65,12 @@ namespace FO2CustomMusicMod.Tests
             }
         }
 
+        void CopyPacked()
+        {
+            using (var form = Scanned())
+                Field<Button>(form, "button_CopyFilesToGame").PerformClick();
+        }
+
         static string[] Playlist(params string[] songs)
         {
             var lines = new[] { "Loop\t= {", "\tCount = " + songs.Length + "," }.ToList();
@@ -78,6 +85,12 @@ namespace FO2CustomMusicMod.Tests
             }
             lines.Add("}\t");
             return lines.ToArray();
+        }
+
+        static string[] Lines(ZipArchive archive, string entry)
+        {
+            using (var reader = new StreamReader(archive.GetEntry(entry).Open()))
+                return reader.ReadToEnd().TrimEnd('\n').Split('\n');
         }
 
         [Fact]
@@ -127,6 +140,41 @@ namespace FO2CustomMusicMod.Tests
                 new[] { "10001.ogg", "10002.ogg" }.Select(n => File.ReadAllText(Path.Combine(songs, n))).OrderBy(c => c));
             Assert.Equal(Playlist("a.ogg", "a.ogg"),
                 File.ReadAllLines(Path.Combine(game, "data", "music", "playlist_ingame.bed")));
+        }
+
+        [Fact]
+        public void CopyPacked_PacksArchiveIntoGameAndRegistersIt()
+        {
+            string filesystem = Path.Combine(game, "filesystem");
+            File.WriteAllText(filesystem, "data.bfs");
+            Song("one.ogg", "first");
+            Song(@"sub/two.ogg", "second");
+
+            CopyPacked();
+
+            using (var archive = ZipFile.OpenRead(Path.Combine(game, "fo2cmm.bfs")))
+            {
+                Assert.Equal(new[] { "data/music/playlist_ingame.bed", "data/songs1/10001.ogg", "data/songs1/10002.ogg" },
+                    archive.Entries.Select(e => e.FullName).OrderBy(n => n, StringComparer.Ordinal));
+                Assert.Equal(new[] { "first" }, Lines(archive, "data/songs1/10001.ogg"));
+                Assert.Equal(new[] { "second" }, Lines(archive, "data/songs1/10002.ogg"));
+                Assert.Equal(Playlist("one.ogg", "two.ogg"), Lines(archive, "data/music/playlist_ingame.bed"));
+            }
+            Assert.Equal(new[] { "data.bfs", "fo2cmm.bfs" }, File.ReadAllLines(filesystem));
+            Assert.False(Directory.Exists("temp"));
+        }
+
+        [Fact]
+        public void CopyPacked_Twice_RegistersArchiveOnce()
+        {
+            string filesystem = Path.Combine(game, "filesystem");
+            File.WriteAllText(filesystem, "data.bfs");
+            Song("one.ogg", "first");
+
+            CopyPacked();
+            CopyPacked();
+
+            Assert.Equal(new[] { "data.bfs", "fo2cmm.bfs" }, File.ReadAllLines(filesystem));
         }
     }
 }
