@@ -36,7 +36,7 @@ namespace FO2CustomMusicMod
 			{
 			try
 				{
-				FBD_OpenTargetDirectory.ShowDialog();
+				if (FBD_OpenTargetDirectory.ShowDialog() != DialogResult.OK) return;
 				TargetDirectory = new DirectoryInfo(FBD_OpenTargetDirectory.SelectedPath);
 				TB_TargetDirectory.Text = TargetDirectory.Name;
 				button_Scan.Enabled = true;
@@ -114,7 +114,7 @@ namespace FO2CustomMusicMod
 			try
 				{
 				FBD_OpenTargetDirectory.SelectedPath = @"C:\Program Files\Empire Interactive\FlatOut2\";
-				FBD_OpenTargetDirectory.ShowDialog();
+				if (FBD_OpenTargetDirectory.ShowDialog() != DialogResult.OK) return;
 				Gamedir = FBD_OpenTargetDirectory.SelectedPath;
 				TB_Gamedir.Text = Gamedir;
 				}
