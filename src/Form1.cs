@@ -81,14 +81,12 @@ namespace FO2CustomMusicMod
 					Directory.CreateDirectory(Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\");
 				foreach (FileInfo file in TargetFile)
 					{
-					string source = file.FullName;
 					Targets.Add(file);
 					// Each song is copied straight to its numbered name, so files with the same name
 					// from different subfolders stay apart.
-					File.Copy(source, Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\1000" + Targets.Count + ".ogg", filecopyoverwrite);
+					File.Copy(file.FullName, Gamedir + UnpackedGameDir + UnpackedSubfolder + @"\1000" + Targets.Count + ".ogg", filecopyoverwrite);
 					}
 
-				DirectoryInfo Playlistfolder = new DirectoryInfo(Gamedir + UnpackedGameDir + UnpackedSubfolder);
 				generateplaylistunpacked(Targets, "playlist_ingame.bed");
 				}
 			else if (RB_Packed.Checked)
