@@ -228,9 +228,9 @@ namespace FO2CustomMusicMod
 			info.WindowStyle = ProcessWindowStyle.Normal;
 			info.WorkingDirectory = @"temp//";
 			info.UseShellExecute = false;
-			Process x = Process.Start(info);
+			Process packer = Process.Start(info);
 			// Waits so the archive exists before packintobfs copies it.
-			x.WaitForExit();
+			packer.WaitForExit();
 
 			}
 
